@@ -16,6 +16,7 @@ namespace WindowsFormsControlLibrary
         private String _reg4_openSubKey;
         private String _reg5_openSubKey;
         private String _reg8_openSubKey;
+        private String _reg9_openSubKey;
         private String _reg10_openSubKey;
         public PanelEditRegexControl()
         {
@@ -35,6 +36,7 @@ namespace WindowsFormsControlLibrary
                 _reg4_openSubKey = @"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters";
                 _reg5_openSubKey = @"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters";
                 _reg8_openSubKey = @"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters";
+                _reg9_openSubKey = @"SYSTEM\CurrentControlSet\Services\LanmanServer\Parameters";
                 _reg10_openSubKey = @"SYSTEM\CurrentControlSet\Control\Lsa";
                 Initialize_Load();
             }
@@ -115,6 +117,14 @@ namespace WindowsFormsControlLibrary
                 cbReg8.Checked = true;
             }
 
+            //删除默认共享
+            if (GetRegedit(_reg9_openSubKey, "AutoShareServer").ToString() == "0"
+                && GetRegedit(_reg9_openSubKey, "AutoShareWks").ToString() == "0")
+            {
+                cbReg9.Enabled = false;
+                cbReg9.Checked = true;
+            }
+
             //禁止建立空连接、IPC空连接
             String str_restrictanonymous = GetRegedit(_reg10_openSubKey, "restrictanonymous").ToString();
             if (str_restrictanonymous == "1")
@@ -179,6 +189,12 @@ namespace WindowsFormsControlLibrary
                 if (cbReg8.Checked == true)
                 {
                     EditRegedit(_reg8_openSubKey, "DefaultTTL", 888);
+                }
+                if (cbReg9.Checked == true)
+                {
+                    //删除默认共享
+                    AddRegedit(_reg9_openSubKey, "AutoShareServer", 0);
+                    AddRegedit(_reg9_openSubKey, "AutoShareWks", 0);
                 }
                 if (cbReg10.Checked == true)
                 {
@@ -251,11 +267,10 @@ namespace WindowsFormsControlLibrary
         /// <param name="getValue">获取要修改的值名字</param>
         /// <param name="setValue">要修改的值</param>
         /// <param name="registryValueKind">修改类型</param>
-        private void EditRegedit(string openSubKey, string getValue,Object setValue, RegistryValueKind registryValueKind = RegistryValueKind.Unknown)
+        private void EditRegedit(string openSubKey, string getValue,Object setValue, RegistryValueKind registryValueKind = RegistryValueKind.DWord)
         {
             // Throws NullReferenceException if the key does not exist, because the key is not
-            // created. With Unknown kind, SetValue picks the type from the value, so an int is
-            // stored as DWORD.
+            // created. By default the value is stored as DWORD.
             RegistryKey reg = Registry.LocalMachine.OpenSubKey(openSubKey, true);
             reg.SetValue(getValue, setValue,registryValueKind);// 修改值
         }
@@ -267,10 +282,10 @@ namespace WindowsFormsControlLibrary
         /// <param name="setName">要增加值的名字</param>
         /// <param name="setValue">要增加的值</param>
         /// <param name="registryValueKind">存储类型</param>
-        private void AddRegedit(string openSubKey, string setName, object setValue, RegistryValueKind registryValueKind = RegistryValueKind.Unknown)
+        private void AddRegedit(string openSubKey, string setName, object setValue, RegistryValueKind registryValueKind = RegistryValueKind.DWord)
          {
-             // Same behaviour as EditRegedit: the key must already exist and an int value is
-             // stored as DWORD.
+             // Same behaviour as EditRegedit: the key must already exist and the value is stored
+             // as DWORD by default.
              RegistryKey reg = Registry.LocalMachine.OpenSubKey(openSubKey, true);
              reg.SetValue(setName, setValue, registryValueKind);
          }
