@@ -10,17 +10,21 @@ namespace ServerDeploy.Tests
         private const string Tcpip = @"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters";
         private const string LanmanServer = @"SYSTEM\CurrentControlSet\Services\LanmanServer\Parameters";
         private const string Lsa = @"SYSTEM\CurrentControlSet\Control\Lsa";
+        private const string Adapter1 = Tcpip + @"\Interfaces\{2f1b5c3e-8d4a-4e6f-9b21-7c0d3a5e6f18}";
+        private const string Adapter2 = Tcpip + @"\Interfaces\{9a7e4d21-3c6b-4f85-a1d2-5e8b0c7f4a93}";
 
         [Fact]
         public void Opening_TicksAndGreysTheSettingsInPlace_LeavesTheOthersFree()
         {
             Harness.ResetRegistry();
             Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + ShowAll, "CheckedValue", 0);
-            Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + Tcpip, "DefaultTTL", 888);
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + Tcpip, "DefaultTTL", 255);
             Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + LanmanServer, "AutoShareServer", 0);
             Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + LanmanServer, "AutoShareWks", 0);
             // Setting 4 needs both names, so one of them is not enough.
             Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + Tcpip, "EnableICMPRedirects", 0);
+            // Setting 3 needs every adapter, so one of them is not enough.
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + Adapter1, "PerformRouterDiscovery", 0);
 
             using (MainForm form = Harness.OpenMainForm(1))
             {
@@ -38,7 +42,7 @@ namespace ServerDeploy.Tests
         }
 
         [Fact]
-        public void Applying_WritesEachTickedSettingAsDword_AndGreysThem()
+        public void Applying_WritesEachTickedSettingAsDword_GreysThem_AndShowsAFailure()
         {
             Harness.ResetRegistry();
             Registry.LocalMachine.OpenSubKey(ShowAll, true).DeleteValue("CheckedValue");
@@ -59,7 +63,7 @@ namespace ServerDeploy.Tests
                     (Tcpip, "SynAttackProtect", 2), (Tcpip, "EnablePMTUDiscovery", 0), (Tcpip, "NoNameReleaseOnDemand", 1),
                     (Tcpip, "EnableDeadGWDetect", 0), (Tcpip, "KeepAliveTime", 300000), (Tcpip, "PerformRouterDiscovery", 0),
                     (Tcpip, "EnableICMPRedirects", 0), (Tcpip, "EnableICMPRedirect", 0), (Tcpip, "IGMPLevel", 0),
-                    (Tcpip + @"\Interfaces\interface", "PerformRouterDiscovery", 0), (Tcpip, "DefaultTTL", 888),
+                    (Adapter1, "PerformRouterDiscovery", 0), (Adapter2, "PerformRouterDiscovery", 0), (Tcpip, "DefaultTTL", 255),
                     (LanmanServer, "AutoShareServer", 0), (LanmanServer, "AutoShareWks", 0), (Lsa, "restrictanonymous", 1),
                 };
                 foreach (var (key, name, value) in expected)
@@ -73,6 +77,10 @@ namespace ServerDeploy.Tests
                     Assert.False(Harness.Find<CheckBox>(form, name).Enabled, name);
                 }
                 Assert.True(Harness.Find<CheckBox>(form, "cbReg1").Enabled);
+
+                // Without its key a ticked setting can't be written, and that is shown instead of success.
+                Registry.LocalMachine.DeleteSubKeyTree(LanmanServer);
+                Assert.StartsWith("修改失败！", Harness.PressAndReadMessage(Harness.Find<Button>(form, "BtnEidtReg")));
             }
         }
     }

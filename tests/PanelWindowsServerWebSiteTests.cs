@@ -42,7 +42,7 @@ namespace ServerDeploy.Tests
         }
 
         [Fact]
-        public void Stopping_StopsTickedRunningServices_LeavesTheRest_AndRebuildsTheList()
+        public void Stopping_StopsTickedRunningServices_LeavesTheRest_RebuildsTheList_AndNamesTheFailures()
         {
             string file = Harness.UseServices("Remote Procedure Call (RPC) Locator\tRunning", "Print Spooler\tRunning",
                 "Telnet\tStopped", "Workstation\tRunning", "Messenger\tRunning");
@@ -51,17 +51,21 @@ namespace ServerDeploy.Tests
                 CheckedListBox list = Harness.Find<CheckedListBox>(form, "cbWindowsServerList");
                 list.SetItemChecked(2, true);
                 list.SetItemChecked(3, false);
-                // Messenger leaves the system after listing: only its row is skipped.
-                File.WriteAllLines(file, File.ReadAllLines(file).Take(4));
+                list.SetItemChecked(4, false);
+                Button stop = Harness.Find<Button>(form, "BtnStopWindowsServer");
 
-                string message = Harness.PressAndReadMessage(Harness.Find<Button>(form, "BtnStopWindowsServer"));
-
-                Assert.Equal("停止系统服务成功！", message);
+                Assert.Equal("停止系统服务成功！", Harness.PressAndReadMessage(stop));
                 Assert.Equal(new[] { "Remote Procedure Call (RPC) Locator\tStopped", "Print Spooler\tStopped",
-                    "Telnet\tStopped", "Workstation\tRunning" }, File.ReadAllLines(file));
-                Assert.Equal(4, list.Items.Count);
+                    "Telnet\tStopped", "Workstation\tRunning", "Messenger\tRunning" }, File.ReadAllLines(file));
                 Assert.Matches(@"^Print Spooler\s+停止", list.Items[1].ToString());
-                Assert.Equal(new[] { 3 }, list.CheckedIndices.Cast<int>());
+                Assert.Equal(new[] { 3, 4 }, list.CheckedIndices.Cast<int>());
+
+                // Messenger leaves the system after listing: its row fails and is named, the rest
+                // are still stopped.
+                File.WriteAllLines(file, File.ReadAllLines(file).Take(4));
+                Assert.StartsWith("以下系统服务停止失败：\nMessenger：", Harness.PressAndReadMessage(stop));
+                Assert.Equal("Workstation\tStopped", File.ReadAllLines(file)[3]);
+                Assert.Equal(4, list.Items.Count);
             }
         }
     }

@@ -68,10 +68,12 @@ namespace ServerDeploy
         {
             try
             {
+                String failed = String.Empty;
                 for (int i = 0; i < cbWindowsServerList.Items.Count; i++)
                 {
                     // Each item has its own try, so a missing service, a refused stop or a
-                    // 30-second timeout from WaitForStatus skips only that row.
+                    // 30-second timeout from WaitForStatus skips only that row and is reported
+                    // after the loop.
                     try
                     {
                         // Unchecked rows and rows whose service is not Running are left untouched.
@@ -81,6 +83,7 @@ namespace ServerDeploy
                             // description, so the name must be cut out before ServiceController
                             // can find the service by it.
                             string windowsServerName = GetCheckListBoxItemInWindowsServerName(cbWindowsServerList.Items[i].ToString());
+                            _sc?.Dispose();
                             _sc = null;
                             _sc = new ServiceController(windowsServerName);
                             if (_sc.Status == ServiceControllerStatus.Running)
@@ -92,13 +95,20 @@ namespace ServerDeploy
                             }
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        failed += GetCheckListBoxItemInWindowsServerName(cbWindowsServerList.Items[i].ToString()) + "：" + ex.Message + "\n";
                     }
                 }
-                // Shown after the loop even when some items failed, because those failures were
-                // swallowed above.
-                MessageBox.Show("停止系统服务成功！");
+                // Success is shown only when every checked service could be stopped.
+                if (failed == String.Empty)
+                {
+                    MessageBox.Show("停止系统服务成功！");
+                }
+                else
+                {
+                    MessageBox.Show("以下系统服务停止失败：\n" + failed);
+                }
                 GetWindowsServerList();
             }
             catch (Exception ex)
@@ -292,6 +302,7 @@ namespace ServerDeploy
                         }
                         break;
                 }
+                sc.Dispose();
             }
         }
 

@@ -32,7 +32,7 @@ namespace WindowsFormsControlLibrary
             {
                 _reg1_oepnSubKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Advanced\Folder\Hidden\SHOWALL";
                 _reg2_openSubKey = @"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters";
-                _reg3_openSubKey = @"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters\Interfaces\interface";
+                _reg3_openSubKey = @"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters\Interfaces";
                 _reg4_openSubKey = @"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters";
                 _reg5_openSubKey = @"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters";
                 _reg8_openSubKey = @"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters";
@@ -79,7 +79,16 @@ namespace WindowsFormsControlLibrary
                 }
 
                 //禁止响应ICMP路由通告报文
-                String str_Interface = GetRegedit(_reg3_openSubKey, "PerformRouterDiscovery").ToString();
+                // The value belongs in each network adapter's subkey under Interfaces, and every one
+                // must hold 0.
+                String str_Interface = "0";
+                foreach (String name in GetSubKeyNames(_reg3_openSubKey))
+                {
+                    if (GetRegedit(_reg3_openSubKey + "\\" + name, "PerformRouterDiscovery").ToString() != "0")
+                    {
+                        str_Interface = string.Empty;
+                    }
+                }
                 if (str_Interface == "0")
                 {
                     cbReg3.Enabled = false;
@@ -109,9 +118,9 @@ namespace WindowsFormsControlLibrary
 
             //更改TTL值
             String str_TTL = GetRegedit(_reg8_openSubKey, "DefaultTTL").ToString();
-            // DefaultTTL is written as 888 by the edit button, and only that exact value counts as
-            // applied.
-            if (str_TTL == "888")
+            // DefaultTTL is written as 255, the highest valid value, by the edit button, and only
+            // that exact value counts as applied.
+            if (str_TTL == "255")
             {
                 cbReg8.Enabled = false;
                 cbReg8.Checked = true;
@@ -137,7 +146,7 @@ namespace WindowsFormsControlLibrary
         /// <summary>
         /// Applies the checked settings in order under HKEY_LOCAL_MACHINE, which needs
         /// administrator rights. The first failure, such as a missing key making OpenSubKey return
-        /// null, aborts the remaining writes and the success message silently.
+        /// null, aborts the remaining writes and is shown in place of the success message.
         /// </summary>
         private void BtnEidtReg_Click(object sender, EventArgs e)
         {
@@ -171,8 +180,10 @@ namespace WindowsFormsControlLibrary
                 if (cbReg3.Checked == true)
                 {
                     //禁止响应ICMP路由通告报文
-                    CreateSubKey(@"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters\Interfaces", "interface");
-                    AddRegedit(_reg3_openSubKey, "PerformRouterDiscovery", 0, RegistryValueKind.DWord);
+                    foreach (String name in GetSubKeyNames(_reg3_openSubKey))
+                    {
+                        AddRegedit(_reg3_openSubKey + "\\" + name, "PerformRouterDiscovery", 0, RegistryValueKind.DWord);
+                    }
                 }
                 if (cbReg4.Checked == true)
                 {
@@ -188,7 +199,7 @@ namespace WindowsFormsControlLibrary
 
                 if (cbReg8.Checked == true)
                 {
-                    EditRegedit(_reg8_openSubKey, "DefaultTTL", 888);
+                    EditRegedit(_reg8_openSubKey, "DefaultTTL", 255);
                 }
                 if (cbReg9.Checked == true)
                 {
@@ -204,9 +215,9 @@ namespace WindowsFormsControlLibrary
                 // Re-reading the registry disables the boxes whose settings now match.
                 Initialize_Load();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                MessageBox.Show("修改失败！" + ex.Message);
             }
         }
 
@@ -257,6 +268,7 @@ namespace WindowsFormsControlLibrary
             }
             // A missing value also yields string.Empty.
             object resultKey = reg.GetValue(getValues, string.Empty);
+            reg.Close();
             return resultKey;
         }
 
@@ -273,6 +285,7 @@ namespace WindowsFormsControlLibrary
             // created. By default the value is stored as DWORD.
             RegistryKey reg = Registry.LocalMachine.OpenSubKey(openSubKey, true);
             reg.SetValue(getValue, setValue,registryValueKind);// 修改值
+            reg.Close();
         }
 
         /// <summary>
@@ -288,6 +301,7 @@ namespace WindowsFormsControlLibrary
              // as DWORD by default.
              RegistryKey reg = Registry.LocalMachine.OpenSubKey(openSubKey, true);
              reg.SetValue(setName, setValue, registryValueKind);
+             reg.Close();
          }
 
         /// <summary>
@@ -300,7 +314,21 @@ namespace WindowsFormsControlLibrary
             // The parent key must already exist. CreateSubKey opens the child if it is already
             // present, so repeated calls are harmless.
             Microsoft.Win32.RegistryKey reg = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(openSubKey, true);
-            reg.CreateSubKey(createSubKey);
+            reg.CreateSubKey(createSubKey).Close();
+            reg.Close();
+        }
+
+        /// <summary>
+        /// 获取注册表子项名称
+        /// </summary>
+        /// <param name="openSubKey">打开注册表位置</param>
+        /// <returns>子项名称</returns>
+        private String[] GetSubKeyNames(string openSubKey)
+        {
+            RegistryKey reg = Registry.LocalMachine.OpenSubKey(openSubKey);
+            String[] names = reg.GetSubKeyNames();
+            reg.Close();
+            return names;
         }
     }
 }

@@ -21,7 +21,7 @@ namespace System.ServiceProcess
     /// <summary>
     /// One service of the file named by SERVICES_FILE, found by its display name.
     /// </summary>
-    public class ServiceController
+    public class ServiceController : System.ComponentModel.Component
     {
         public ServiceController(string name)
         {
