@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
@@ -81,15 +82,7 @@ namespace WindowsFormsControlLibrary
                 //禁止响应ICMP路由通告报文
                 // The value belongs in each network adapter's subkey under Interfaces, and every one
                 // must hold 0.
-                String str_Interface = "0";
-                foreach (String name in GetSubKeyNames(_reg3_openSubKey))
-                {
-                    if (GetRegedit(_reg3_openSubKey + "\\" + name, "PerformRouterDiscovery").ToString() != "0")
-                    {
-                        str_Interface = string.Empty;
-                    }
-                }
-                if (str_Interface == "0")
+                if (GetSubKeyNames(_reg3_openSubKey).All(name => GetRegedit(_reg3_openSubKey + "\\" + name, "PerformRouterDiscovery").ToString() == "0"))
                 {
                     cbReg3.Enabled = false;
                     cbReg3.Checked = true;
