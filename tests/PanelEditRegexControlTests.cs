@@ -54,7 +54,7 @@ namespace ServerDeploy.Tests
                     Harness.Find<CheckBox>(form, name).Checked = true;
                 }
 
-                string message = Harness.PressAndReadMessage(Harness.Find<Button>(form, "BtnEidtReg"));
+                string message = Harness.PressAndReadMessage(Harness.Find<Button>(form, "BtnEditReg"));
 
                 Assert.Equal("修改成功！", message);
                 var expected = new[]
@@ -80,7 +80,7 @@ namespace ServerDeploy.Tests
 
                 // Without its key a ticked setting can't be written, and that is shown instead of success.
                 Registry.LocalMachine.DeleteSubKeyTree(LanmanServer);
-                Assert.StartsWith("修改失败！", Harness.PressAndReadMessage(Harness.Find<Button>(form, "BtnEidtReg")));
+                Assert.StartsWith("修改失败！", Harness.PressAndReadMessage(Harness.Find<Button>(form, "BtnEditReg")));
             }
         }
     }

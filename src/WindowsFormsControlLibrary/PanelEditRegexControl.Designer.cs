@@ -23,7 +23,7 @@ namespace WindowsFormsControlLibrary
             this.cbReg8 = new System.Windows.Forms.CheckBox();
             this.cbReg9 = new System.Windows.Forms.CheckBox();
             this.cbReg10 = new System.Windows.Forms.CheckBox();
-            this.BtnEidtReg = new System.Windows.Forms.Button();
+            this.BtnEditReg = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // cbReg1
@@ -106,21 +106,21 @@ namespace WindowsFormsControlLibrary
             this.cbReg10.Text = "8、禁止建立空连接、IPC空连接";
             this.cbReg10.UseVisualStyleBackColor = true;
             // 
-            // BtnEidtReg
+            // BtnEditReg
             // 
-            this.BtnEidtReg.Location = new System.Drawing.Point(26, 306);
-            this.BtnEidtReg.Name = "BtnEidtReg";
-            this.BtnEidtReg.Size = new System.Drawing.Size(75, 23);
-            this.BtnEidtReg.TabIndex = 11;
-            this.BtnEidtReg.Text = "确定修改";
-            this.BtnEidtReg.UseVisualStyleBackColor = true;
-            this.BtnEidtReg.Click += new System.EventHandler(this.BtnEidtReg_Click);
+            this.BtnEditReg.Location = new System.Drawing.Point(26, 306);
+            this.BtnEditReg.Name = "BtnEditReg";
+            this.BtnEditReg.Size = new System.Drawing.Size(75, 23);
+            this.BtnEditReg.TabIndex = 11;
+            this.BtnEditReg.Text = "确定修改";
+            this.BtnEditReg.UseVisualStyleBackColor = true;
+            this.BtnEditReg.Click += new System.EventHandler(this.BtnEditReg_Click);
             // 
             // PanelEditRegexControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.BtnEidtReg);
+            this.Controls.Add(this.BtnEditReg);
             this.Controls.Add(this.cbReg10);
             this.Controls.Add(this.cbReg9);
             this.Controls.Add(this.cbReg8);
@@ -144,6 +144,6 @@ namespace WindowsFormsControlLibrary
         private System.Windows.Forms.CheckBox cbReg8;
         private System.Windows.Forms.CheckBox cbReg9;
         private System.Windows.Forms.CheckBox cbReg10;
-        private System.Windows.Forms.Button BtnEidtReg;
+        private System.Windows.Forms.Button BtnEditReg;
     }
 }

@@ -11,7 +11,7 @@ namespace WindowsFormsControlLibrary
         /// Registry paths below HKEY_LOCAL_MACHINE. They are set in the Load handler, so they are
         /// null until that runs.
         /// </summary>
-        private String _reg1_oepnSubKey;
+        private String _reg1_openSubKey;
         private String _reg2_openSubKey;
         private String _reg3_openSubKey;
         private String _reg4_openSubKey;
@@ -31,7 +31,7 @@ namespace WindowsFormsControlLibrary
         {
             try
             {
-                _reg1_oepnSubKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Advanced\Folder\Hidden\SHOWALL";
+                _reg1_openSubKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Advanced\Folder\Hidden\SHOWALL";
                 _reg2_openSubKey = @"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters";
                 _reg3_openSubKey = @"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters\Interfaces";
                 _reg4_openSubKey = @"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters";
@@ -56,7 +56,7 @@ namespace WindowsFormsControlLibrary
             try
             {
                 //更改CheckedValue 为0可以隐藏重要文件夹
-                String str_checkedValue = GetRegedit(_reg1_oepnSubKey, "CheckedValue").ToString();
+                String str_checkedValue = GetRegedit(_reg1_openSubKey, "CheckedValue").ToString();
                 // GetRegedit returns string.Empty for a missing key or value, so a missing setting
                 // never compares equal and its box stays editable.
                 if (str_checkedValue == "0")
@@ -141,7 +141,7 @@ namespace WindowsFormsControlLibrary
         /// administrator rights. The first failure, such as a missing key making OpenSubKey return
         /// null, aborts the remaining writes and is shown in place of the success message.
         /// </summary>
-        private void BtnEidtReg_Click(object sender, EventArgs e)
+        private void BtnEditReg_Click(object sender, EventArgs e)
         {
             try
             {
@@ -151,12 +151,12 @@ namespace WindowsFormsControlLibrary
                 if (cbReg1.Checked == true)
                 {
                     //修改隐藏重要文件夹
-                    EditRegedit(_reg1_oepnSubKey, "CheckedValue", 0);
+                    EditRegedit(_reg1_openSubKey, "CheckedValue", 0);
                 }
                 else
                 {
                     // An unchecked box restores CheckedValue to 1.
-                    EditRegedit(_reg1_oepnSubKey, "CheckedValue", 1);
+                    EditRegedit(_reg1_openSubKey, "CheckedValue", 1);
                 }
 
                 if (cbReg2.Checked == true)
