@@ -29,7 +29,7 @@ namespace ServerDeploy.Tests
             using (MainForm form = Harness.OpenMainForm())
             {
                 CheckedListBox list = Harness.Find<CheckedListBox>(form, "cbWindowsServerList");
-                Harness.Find<Button>(form, "cbAllCheck").PerformClick();
+                Harness.Find<Button>(form, "BtnAllCheck").PerformClick();
                 Assert.Equal(new[] { 0, 1, 2 }, list.CheckedIndices.Cast<int>());
                 Harness.Find<Button>(form, "BtnClearCheck").PerformClick();
                 Assert.Empty(list.CheckedIndices);

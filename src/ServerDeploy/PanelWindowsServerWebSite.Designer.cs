@@ -22,18 +22,18 @@ namespace ServerDeploy
             this.lblDescribe = new System.Windows.Forms.Label();
             this.BtnClearCheck = new System.Windows.Forms.Button();
             this.BtnDefaultCheckState = new System.Windows.Forms.Button();
-            System.Windows.Forms.Button cbAllCheck = new System.Windows.Forms.Button();
+            System.Windows.Forms.Button BtnAllCheck = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // cbAllCheck
+            // BtnAllCheck
             // 
-            cbAllCheck.Location = new System.Drawing.Point(3, 320);
-            cbAllCheck.Name = "cbAllCheck";
-            cbAllCheck.Size = new System.Drawing.Size(56, 23);
-            cbAllCheck.TabIndex = 17;
-            cbAllCheck.Text = "全选";
-            cbAllCheck.UseVisualStyleBackColor = true;
-            cbAllCheck.Click += new System.EventHandler(this.cbAllCheck_Click);
+            BtnAllCheck.Location = new System.Drawing.Point(3, 320);
+            BtnAllCheck.Name = "BtnAllCheck";
+            BtnAllCheck.Size = new System.Drawing.Size(56, 23);
+            BtnAllCheck.TabIndex = 17;
+            BtnAllCheck.Text = "全选";
+            BtnAllCheck.UseVisualStyleBackColor = true;
+            BtnAllCheck.Click += new System.EventHandler(this.BtnAllCheck_Click);
             // 
             // BtnStopWindowsServer
             // 
@@ -109,7 +109,7 @@ namespace ServerDeploy
             this.Controls.Add(this.lblDescribe);
             this.Controls.Add(this.lblState);
             this.Controls.Add(this.lblServerName);
-            this.Controls.Add(cbAllCheck);
+            this.Controls.Add(BtnAllCheck);
             this.Controls.Add(this.cbWindowsServerList);
             this.Controls.Add(this.BtnStopWindowsServer);
             this.Name = "PanelWindowsServerWebSite";

@@ -34,7 +34,7 @@ namespace ServerDeploy
         /// <summary>
         /// Checks every listed row, whatever its current service state.
         /// </summary>
-        private void cbAllCheck_Click(object sender, EventArgs e)
+        private void BtnAllCheck_Click(object sender, EventArgs e)
         {
             for (int i = 0; i < cbWindowsServerList.Items.Count; i++)
             {
@@ -120,14 +120,14 @@ namespace ServerDeploy
         /// <summary>
         /// Returns the display name from a row built by GetWindowsServerList.
         /// </summary>
-        private string GetCheckListBoxItemInWindowsServerName(string windowsServerName)
+        private string GetCheckListBoxItemInWindowsServerName(string itemText)
         {
             // The bracket is a character class, so it matches whitespace followed by any one of
             // those characters, not the whole words. The lazy name stops at the first such gap:
             // "Print Spooler        已启动        打印服务" yields "Print Spooler", since the space
             // inside the name is followed by "S". With no match the result is an empty string.
             System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex("(?<WindowsServerName>.+?)\\s+[已启动|停止]");
-            System.Text.RegularExpressions.Match mc = reg.Match(windowsServerName);
+            System.Text.RegularExpressions.Match mc = reg.Match(itemText);
             return mc.Groups["WindowsServerName"].Value.Trim();
         }
 

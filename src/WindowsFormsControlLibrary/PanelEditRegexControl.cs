@@ -231,7 +231,7 @@ namespace WindowsFormsControlLibrary
         /// 显示注册表子项名称
         /// </summary>
         /// <param name="name"></param>
-        private void DeleteRegist(string name)
+        private void ShowSubKeyNames(string name)
         {
             String[] RegistKey;
             RegistryKey rkl = Registry.LocalMachine;
@@ -269,15 +269,15 @@ namespace WindowsFormsControlLibrary
         /// 修改注册表值
         /// </summary>
         /// <param name="openSubKey">打开注册表位置</param>
-        /// <param name="getValue">获取要修改的值名字</param>
+        /// <param name="setName">要修改的值名字</param>
         /// <param name="setValue">要修改的值</param>
         /// <param name="registryValueKind">修改类型</param>
-        private void EditRegedit(string openSubKey, string getValue,Object setValue, RegistryValueKind registryValueKind = RegistryValueKind.DWord)
+        private void EditRegedit(string openSubKey, string setName,Object setValue, RegistryValueKind registryValueKind = RegistryValueKind.DWord)
         {
             // Throws NullReferenceException if the key does not exist, because the key is not
             // created. By default the value is stored as DWORD.
             RegistryKey reg = Registry.LocalMachine.OpenSubKey(openSubKey, true);
-            reg.SetValue(getValue, setValue,registryValueKind);// 修改值
+            reg.SetValue(setName, setValue,registryValueKind);// 修改值
             reg.Close();
         }
 
