@@ -84,7 +84,6 @@ namespace ServerDeploy
                             // can find the service by it.
                             string windowsServerName = GetCheckListBoxItemInWindowsServerName(cbWindowsServerList.Items[i].ToString());
                             _sc?.Dispose();
-                            _sc = null;
                             _sc = new ServiceController(windowsServerName);
                             if (_sc.Status == ServiceControllerStatus.Running)
                             {

@@ -56,10 +56,9 @@ namespace WindowsFormsControlLibrary
             try
             {
                 //更改CheckedValue 为0可以隐藏重要文件夹
-                String str_checkedValue = GetRegedit(_reg1_openSubKey, "CheckedValue").ToString();
                 // GetRegedit returns string.Empty for a missing key or value, so a missing setting
                 // never compares equal and its box stays editable.
-                if (str_checkedValue == "0")
+                if (GetRegedit(_reg1_openSubKey, "CheckedValue").ToString() == "0")
                 {
                     //更改CheckedValue 为0可以隐藏重要文件夹
                     cbReg1.Enabled = false;
@@ -89,17 +88,16 @@ namespace WindowsFormsControlLibrary
                 }
 
                 //防止ICMP重定向报文的攻击
-                String str_EnableICMPOne = GetRegedit(_reg4_openSubKey, "EnableICMPRedirects").ToString();
                 // Both the plural and singular value names must be 0.
-                if (str_EnableICMPOne == "0" && GetRegedit(_reg4_openSubKey, "EnableICMPRedirect").ToString() == "0")
+                if (GetRegedit(_reg4_openSubKey, "EnableICMPRedirects").ToString() == "0"
+                    && GetRegedit(_reg4_openSubKey, "EnableICMPRedirect").ToString() == "0")
                 {
                     cbReg4.Enabled = false;
                     cbReg4.Checked = true;
                 }
 
                 //不支持IGMP协议
-                String str_iGMP = GetRegedit(_reg5_openSubKey, "IGMPLevel").ToString();
-                if (str_iGMP == "0")
+                if (GetRegedit(_reg5_openSubKey, "IGMPLevel").ToString() == "0")
                 {
                     cbReg5.Enabled = false;
                     cbReg5.Checked = true;
@@ -110,10 +108,9 @@ namespace WindowsFormsControlLibrary
             }
 
             //更改TTL值
-            String str_TTL = GetRegedit(_reg8_openSubKey, "DefaultTTL").ToString();
             // DefaultTTL is written as 255, the highest valid value, by the edit button, and only
             // that exact value counts as applied.
-            if (str_TTL == "255")
+            if (GetRegedit(_reg8_openSubKey, "DefaultTTL").ToString() == "255")
             {
                 cbReg8.Enabled = false;
                 cbReg8.Checked = true;
@@ -128,8 +125,7 @@ namespace WindowsFormsControlLibrary
             }
 
             //禁止建立空连接、IPC空连接
-            String str_restrictanonymous = GetRegedit(_reg10_openSubKey, "restrictanonymous").ToString();
-            if (str_restrictanonymous == "1")
+            if (GetRegedit(_reg10_openSubKey, "restrictanonymous").ToString() == "1")
             {
                 cbReg10.Enabled = false;
                 cbReg10.Checked = true;
